@@ -85,6 +85,7 @@
                     <p style="text-align: center;">
                         <asp:Button ID="btnGerar" runat="server" Text="Gerar" CssClass="btn btn-primary" OnClick="btnGerar_Click" />
                     </p>
+                    <asp:GridView ID="gvRelatorio" runat="server" CssClass="table table-striped"></asp:GridView>
                 </div>
             </div>
 
