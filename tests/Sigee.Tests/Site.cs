@@ -12,7 +12,7 @@ namespace Sigee.Tests
         public const string Endereco = "http://127.0.0.1:8080/RelatorioTarefa.aspx";
         private const string Prefixo = "ctl00$cphConteudoPrincipal$";
         private readonly Process processo;
-        private readonly HttpClient cliente = new HttpClient();
+        private readonly HttpClient navegador = new HttpClient();
 
         public Site()
         {
@@ -25,7 +25,7 @@ namespace Sigee.Tests
             {
                 try
                 {
-                    cliente.GetStringAsync(Endereco).Wait();
+                    navegador.GetStringAsync(Endereco).Wait();
                     return;
                 }
                 catch (AggregateException) when (tentativa < 120)
@@ -40,7 +40,7 @@ namespace Sigee.Tests
         /// </summary>
         public async Task<string> Abrir()
         {
-            return WebUtility.HtmlDecode(await cliente.GetStringAsync(Endereco));
+            return WebUtility.HtmlDecode(await navegador.GetStringAsync(Endereco));
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace Sigee.Tests
             campos[Prefixo + "txtDataFinal"] = dataFinal;
             campos[Prefixo + "rblFinalizada"] = status;
             campos[Prefixo + "btnGerar"] = "Gerar";
-            var resposta = await this.cliente.PostAsync(Endereco, new FormUrlEncodedContent(campos));
+            var resposta = await navegador.PostAsync(Endereco, new FormUrlEncodedContent(campos));
             return WebUtility.HtmlDecode(await resposta.Content.ReadAsStringAsync());
         }
 
