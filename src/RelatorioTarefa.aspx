@@ -19,7 +19,7 @@
                         <h4 class="mb title">
                             Filtros do Relatório de Tarefas
                         </h4>
-                        <asp:Panel ID="pnlFUncionario" runat="server" CssClass="form-horizontal style-form">
+                        <asp:Panel ID="pnlFuncionario" runat="server" CssClass="form-horizontal style-form">
                                 <div class="form-group">
                                     <label class="col-sm-2 col-sm-2 control-label">
                                         Funcionário:

@@ -39,13 +39,13 @@ namespace Sigee
         protected global::System.Web.UI.WebControls.Label lblAviso;
 
         /// <summary>
-        /// pnlFUncionario control.
+        /// pnlFuncionario control.
         /// </summary>
         /// <remarks>
         /// Auto-generated field.
         /// To modify move field declaration from designer file to code-behind file.
         /// </remarks>
-        protected global::System.Web.UI.WebControls.Panel pnlFUncionario;
+        protected global::System.Web.UI.WebControls.Panel pnlFuncionario;
 
         /// <summary>
         /// ddlFuncionario control.
